@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Location_Button_CrossPromotion : MonoBehaviour
+{
+	public void Button ()
+	{
+		audio.Play ();
+	}
+}

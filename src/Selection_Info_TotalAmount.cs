@@ -1,0 +1,50 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Selection_Info_TotalAmount : MonoBehaviour {
+    public float native_width;
+    public float native_height;
+    public float xPositionPortrait;
+    public float yPositionPortrait;
+    public float xSizePortrait;
+    public float ySizePortrait;
+    public float xPositionLandScape;
+    public float yPositionLandScape;
+    public float xSizeLandScape;
+    public float ySizeLandScape;
+    public GUISkin guiSkin;
+    public GUIStyle style_1;
+    public int depth;
+    public string text;
+    public Selection_Info_TotalAmount() {
+        native_width = 1920;
+        native_height = 1080;
+        xPositionPortrait = 1f;
+        yPositionPortrait = 1f;
+        xSizePortrait = 1f;
+        ySizePortrait = 1f;
+        xPositionLandScape = 1f;
+        yPositionLandScape = 1f;
+        xSizeLandScape = 1f;
+        ySizeLandScape = 1f;
+        depth = 1;
+    }
+    public virtual void OnGUI() {
+        text = Controller.totalAmount.ToString("F0");
+        GUI.depth = depth;
+        GUI.skin = guiSkin;
+        float h = Screen.width / native_width;
+        float v = Screen.height / native_height;
+        GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(h, v, 1));
+        if ((((Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft) || Screen.orientation == ScreenOrientation.LandscapeLeft) || Screen.orientation == ScreenOrientation.LandscapeRight)) {
+            if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1)) {
+                SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+            }
+        }
+        else {
+            if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1)) {
+                SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+            }
+        }
+    }
+}
