@@ -56,6 +56,6 @@ public class GamePlay_Info_Timer : MonoBehaviour {
 	
 	public void Update () 
 	{
-		text = aw.time.ToString("F1");
+		text = GameTimer.time.ToString("F1");
 	}
 }

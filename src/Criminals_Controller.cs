@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Criminals_Controller : MonoBehaviour {
+	public static int criminals;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Player_Color : MonoBehaviour {
+	public static int color = 1;
+}
