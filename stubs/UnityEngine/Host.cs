@@ -70,7 +70,7 @@ namespace UnityEngine
 			Time.deltaTime = seconds * Time.timeScale;
 			clock += Time.deltaTime;
 			foreach (MonoBehaviour b in Behaviours())
-				if (!b.started && !b.gameObject.destroyed) { b.started = true; b.Call("Start", null); }
+				if (!b.started && b.enabled && !b.gameObject.destroyed) { b.started = true; b.Call("Start", null); }
 			Each("Update");
 			Each("LateUpdate");
 			foreach (MonoBehaviour b in Behaviours())

@@ -14,6 +14,8 @@ namespace UnityEngine
 		public Quaternion localRotation = Quaternion.identity;
 		public Vector3 localScale = new Vector3(1, 1, 1);
 
+		public int childCount { get { return children.Count; } }
+
 		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
 
 		public Vector3 position

@@ -51,4 +51,66 @@ public class BootTests : Scene
 		Assert.True(controller.audio.isPlaying);
 		Assert.Equal(1, controller.audio.volume);
 	}
+
+	[Fact]
+	public void J2_SetInt_message_saves_every_key_and_GetInt_reads_them_back()
+	{
+		GameObject controller = Boot();
+		Controller.totalAmount = 2599.7f;
+		Controller.level = 0;
+		Controller.Player = 4;
+		Controller.Player07 = 1;
+		Controller.level_12 = 1;
+		Controller.gameMode04 = 1;
+		Controller.record = 900;
+		Controller.lives = 2;
+		Controller.music = 1;
+		Controller.rate = 0;
+		Controller.controls = "Tilt";
+
+		GameObject.Find("Controller").SendMessage("SetInt", SendMessageOptions.DontRequireReceiver);
+		Assert.Equal(2599, PlayerPrefs.GetInt("TotalAmount"));
+		Assert.Equal(1, PlayerPrefs.GetInt("level"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Player01"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Player07"));
+		Assert.Equal("Tilt", PlayerPrefs.GetString("Controls"));
+
+		Controller.totalAmount = 0; Controller.Player = 9; Controller.Player07 = 0; Controller.level = 5;
+		Controller.level_12 = 0; Controller.gameMode04 = 0; Controller.record = 0; Controller.lives = 0;
+		Controller.music = 0; Controller.rate = 1; Controller.controls = "";
+		controller.SendMessage("GetInt", SendMessageOptions.DontRequireReceiver);
+		Assert.Equal(2599, Controller.totalAmount);
+		Assert.Equal(4, Controller.Player);
+		Assert.Equal(1, Controller.Player07);
+		Assert.Equal(1, Controller.level);
+		Assert.Equal(1, Controller.level_12);
+		Assert.Equal(1, Controller.gameMode04);
+		Assert.Equal(900, Controller.record);
+		Assert.Equal(2, Controller.lives);
+		Assert.Equal(1, Controller.music);
+		Assert.Equal(0, Controller.rate);
+		Assert.Equal("Tilt", Controller.controls);
+	}
+
+	[Fact]
+	public void J3_music_fades_by_a_tenth_every_tenth_of_a_second_and_turns_on_and_off()
+	{
+		Controller music = Boot().GetComponent<Controller>();
+		Host.Frame();
+		Assert.True(music.audio.isPlaying);
+		music.StartCoroutine(music.MusicStop());
+		Assert.Equal(0.9f, music.audio.volume, 3);
+		Host.Frame();
+		Assert.Equal(0.8f, music.audio.volume, 3);
+		Host.Run(0.4f);
+		Assert.Equal(0.4f, music.audio.volume, 3);
+		Host.Run(1);
+		Assert.Equal(0, music.audio.volume);
+
+		music.MusicOn();
+		Assert.Equal(1, music.audio.volume);
+		Assert.True(music.audio.isPlaying);
+		music.MusicOff();
+		Assert.False(music.audio.isPlaying);
+	}
 }
