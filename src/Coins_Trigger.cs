@@ -22,6 +22,7 @@ public class Coins_Trigger : MonoBehaviour {
 		if((Controller.canPlay == _true)&&(other.transform.tag == "Player"))
 		{
 			other.SendMessage("Score_S",SendMessageOptions.DontRequireReceiver);
+			score_sound.SendMessage("Score_Sound",SendMessageOptions.DontRequireReceiver);
 			Destroy(gameObject);
 				
 		}

@@ -36,6 +36,7 @@ public class Stars_Trigger : MonoBehaviour {
 		if((Controller.canPlay == _true)&&(other.transform.tag == "Player"))
 		{
 			other.SendMessage("Stars",SendMessageOptions.DontRequireReceiver);
+			score_sound.SendMessage("Score_Sound",SendMessageOptions.DontRequireReceiver);
 
 			ScoreTable_Stars.stars += 1;
 			GameObject stars_effect = Instantiate(effect_star) as GameObject;
