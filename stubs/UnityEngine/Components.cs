@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum ForceMode { Force, Impulse }
+	public enum ForceMode { Impulse }
 
 	public sealed class AudioClip : Object { }
 
@@ -54,12 +54,9 @@ namespace UnityEngine
 	{
 		public Vector3 velocity;
 		public bool isKinematic;
-		public float mass = 1;
 
-		public void AddForce(Vector3 force, ForceMode mode)
-		{
-			velocity = velocity + force / mass * (mode == ForceMode.Impulse ? 1 : Time.deltaTime);
-		}
+		/// <summary>An impulse on a body of mass 1 changes its velocity by the force.</summary>
+		public void AddForce(Vector3 force, ForceMode mode) { velocity = velocity + force; }
 	}
 
 	public static class Physics
@@ -75,8 +72,7 @@ namespace UnityEngine
 
 	public struct RaycastHit
 	{
-		public Vector3 point, normal;
-		public float distance;
+		public Vector3 normal;
 	}
 
 	public sealed class Collider : Component
@@ -92,7 +88,7 @@ namespace UnityEngine
 			if (Math.Abs(facing) < 1e-6f) return false;
 			float distance = Vector3.Dot(normal, transform.position - ray.origin) / facing;
 			if (distance < 0 || distance > maxDistance) return false;
-			hitInfo = new RaycastHit { point = ray.origin + ray.direction * distance, normal = normal, distance = distance };
+			hitInfo.normal = normal;
 			return true;
 		}
 	}

@@ -120,6 +120,8 @@ public class RunTests : Scene
 	{
 		Player_Handle rider = Rider(1);
 		Host.Frame();
+		rider.SendMessage("Crash", SendMessageOptions.DontRequireReceiver);
+		Assert.False(Player_Handle.crashed);
 		Controller.canPlay = true; Controller.finished = false; Controller.lives = 3;
 		rider.SendMessage("Crash", SendMessageOptions.DontRequireReceiver);
 		Assert.True(Player_Handle.crashed);

@@ -253,6 +253,10 @@ public class SelectionTests : Scene
 		Assert.Equal(3, Player_Wheel.wheel);
 		Assert.Equal(3, PlayerPrefs.GetInt("wheel"));
 		Assert.All(wheels, w => Assert.Equal(1, w.transform.childCount));
+		Player_Wheel.wheel = 10;
+		button.SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+		Host.Run(0.2f);
+		Assert.Equal(1, Player_Wheel.wheel);
 
 		Selection_Button_Wheel_Size size = Make<Selection_Button_Wheel_Size>();
 		Player_Wheel.wheel_size = 1.28f;
