@@ -85,7 +85,7 @@ public class Player_Handle : MonoBehaviour {
 	public virtual void Jump () {
 		rigidbody.AddForce(new Vector3(0, 100, 0), ForceMode.Impulse);
 	}
-	public virtual IEnumerator Finish_Win () {
+	public virtual IEnumerator Finish () {
 		Controller.canPlay = false;
 		Controller.finished=true;
 		audio.Stop();

@@ -144,17 +144,22 @@ public class RunTests : Scene
 	public void J20_finish_brings_the_next_table_and_after_level_twelve_the_ending()
 	{
 		Player_Handle rider = Rider(1);
+		rider.tag = "Player";
+		Collider body = rider.gameObject.AddComponent<Collider>();
+		FinishLine line = Make<FinishLine>("FinishLine");
 		Host.Frame();
 		Controller.canPlay = true; Controller.level = 12;
-		rider.SendMessage("Finish_Win", SendMessageOptions.DontRequireReceiver);
+		line.SendMessage("OnTriggerEnter", body);
 		Assert.True(Controller.finished);
 		Assert.False(Controller.canPlay);
-		Host.Run(1);
+		Host.Run(0.9f);
+		Assert.Null(Clone("scoretable_next"));
+		Host.Run(0.1f);
 		Assert.NotNull(Clone("scoretable_next"));
 		Assert.Null(Clone("scoretable_ending"));
 
 		Controller.level = 13;
-		rider.SendMessage("Finish_Win", SendMessageOptions.DontRequireReceiver);
+		line.SendMessage("OnTriggerEnter", body);
 		Host.Run(1);
 		Assert.NotNull(Clone("scoretable_ending"));
 		Assert.Equal(1, Controller.level);
