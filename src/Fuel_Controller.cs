@@ -37,6 +37,7 @@ public class Fuel_Controller : MonoBehaviour {
 		magnet = true;
 		Controller.magnet = true;
 		ySizePortrait = -106;
+		ySizeLandScape = -106;
 		
 		Instantiate(magnet_star);
 		
@@ -51,6 +52,7 @@ public class Fuel_Controller : MonoBehaviour {
 		if(Controller.canPlay == _true)
 		{
 			ySizePortrait += 8 * Time.deltaTime;
+			ySizeLandScape += 8 * Time.deltaTime;
 			
 			if(ySizePortrait > -1)
 			{

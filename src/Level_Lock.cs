@@ -50,6 +50,7 @@ public class Level_Lock : MonoBehaviour
 		
 		if (Screen.width==800 || Screen.orientation==ScreenOrientation.Landscape || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight)
 		{
+			if (buttonActive == equalsTrue)
 			if(GUI.Button(new Rect(xPositionLandScape , yPositionLandScape , xSizeLandScape, ySizeLandScape), "", style_1)) 
 			{
 				Button ();

@@ -51,6 +51,7 @@ public class Level_Selection_Button : MonoBehaviour
 		
 		if (Screen.width==800 || Screen.orientation==ScreenOrientation.Landscape || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight)
 		{
+			if (buttonActive == equalsTrue)
 			if(GUI.Button(new Rect(xPositionLandScape , yPositionLandScape , xSizeLandScape, ySizeLandScape), "", style_1)) 
 			{
 				Button ();

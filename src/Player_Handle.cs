@@ -61,7 +61,7 @@ public class Player_Handle : MonoBehaviour {
 		if(!turbo && speed_actual > speed_start && !crashed) speed_actual = speed_actual - 80 * Time.deltaTime;
 		if(turbo && speed_actual < speed_top && !crashed) speed_actual = speed_actual + 80 * Time.deltaTime;
 		if(!crashed) audio.pitch = speed_actual/26; else audio.pitch = 1;
-		if(!Input.GetMouseButton(0)) Jump();
+		if(Input.GetMouseButtonDown(0)) Jump();
 		if(!crashed && Controller.canPlay){
 			Vector3 side_position = transform.position;
 			side_position.x = transform.position.x + -Input.acceleration.y * Time.deltaTime  * 18;
@@ -180,6 +180,7 @@ if (Controller.canPlay){
 	  public virtual void Restart () {
 		  Controller.lives = Controller.lives-1;
 		  health = 10;
+		  speed_actual = speed_start;
 		  audio.Play();
 		  Controller.canPlay = true;
 		  crashed = false;

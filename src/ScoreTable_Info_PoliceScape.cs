@@ -50,6 +50,9 @@ public class ScoreTable_Info_PoliceScape : MonoBehaviour {
         if ((!(textCount >= Controller.policescape))) {
             textCount += (300 * Time.deltaTime);
         }
+        if ((textCount > Controller.policescape)) {
+            textCount = Controller.policescape;
+        }
         text = textCount.ToString("F0");
     }
 }

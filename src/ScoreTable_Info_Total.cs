@@ -114,9 +114,9 @@ public class ScoreTable_Info_Total : MonoBehaviour
 			if (ScoreTable_Info_Total.textCount < Controller.total) {
 				ScoreTable_Info_Total.textCount += 300f * Time.deltaTime;
 			}
-			// The last step overshoots the total, so this clamps the shown value and stops the
-			// sound in the same frame.
-			if (ScoreTable_Info_Total.textCount > Controller.total) {
+			// The last step reaches or overshoots the total, so this clamps the shown value and
+			// stops the sound in the same frame.
+			if (ScoreTable_Info_Total.textCount >= Controller.total) {
 				ScoreTable_Info_Total.textCount = Controller.total;
 				this.audio.Stop();
 			}

@@ -1,8 +1,8 @@
 /*
  * Runs the same delayed count-up and slide-in as the total panel for a second box with its own
  * skin, style and rectangles, but without any sound. Start parks the box off-screen and zeroes
- * Controller.total. After 0.2 seconds it sets the total from Controller.score, adds it to
- * Controller.totalAmount, and saves a beaten record under "Record" before allowing the count.
+ * Controller.total. After 0.2 seconds it sets the total from Controller.score and saves a beaten
+ * record under "Record" before allowing the count; the total panel adds it to Controller.totalAmount.
  * Update then counts toward the total at the same rate and slides the box in.
  */
 using System;
@@ -93,7 +93,6 @@ public class ScoreTable_Info_Total_OutLine : MonoBehaviour
 		Controller.total = 0f;
 		yield return new WaitForSeconds(0.2f);
 		Controller.total = Controller.score;
-		Controller.totalAmount += Controller.total;
 		if (Controller.total > Controller.record) {
 			Controller.record = (int) Controller.total;
 			PlayerPrefs.SetInt("Record", Controller.record);

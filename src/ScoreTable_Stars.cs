@@ -19,6 +19,7 @@ public class ScoreTable_Stars : MonoBehaviour {
     [NonSerialized]
     public static int stars;
     public virtual IEnumerator Start() {
+        int record_before = Controller.record;
         yield return new WaitForSeconds(0.2f);
         int sound;
         if ((stars > 0)) {
@@ -66,7 +67,7 @@ public class ScoreTable_Stars : MonoBehaviour {
             Instantiate(star_03_star);
             Instantiate(star_03);
         }
-        if ((!(Controller.total < Controller.record))) {
+        if ((Controller.total > record_before)) {
             yield return new WaitForSeconds(0.4f);
             audio.PlayOneShot(audio_record);
             Instantiate(record_star);

@@ -35,6 +35,27 @@ public class LevelTests : Scene
 	}
 
 	[Fact]
+	public void J13_an_inactive_level_button_does_nothing_on_a_landscape_screen()
+	{
+		Controller.level = 1;
+		Level_Selection_Button button = Make<Level_Selection_Button>();
+		button.loading = Prefab("Loading");
+		Level_Lock level = Make<Level_Lock>();
+		level.level = 2;
+		foreach (MonoBehaviour b in new MonoBehaviour[] { button, level })
+		{
+			b.GetType().GetField("xSizeLandScape").SetValue(b, 100f);
+			b.GetType().GetField("ySizeLandScape").SetValue(b, 100f);
+			b.GetType().GetField("buttonActive").SetValue(b, false);
+		}
+		Click(50, 50);
+		Host.Frame();
+		Assert.Equal(1, Controller.level);
+		Assert.Null(Clone("Loading"));
+		Assert.NotEqual("Level_02", Application.loadedLevelName);
+	}
+
+	[Fact]
 	public void J13_levels_five_to_twelve_are_chosen_only_when_bought()
 	{
 		Location_Button_Select select = Make<Location_Button_Select>();

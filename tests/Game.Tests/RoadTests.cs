@@ -153,6 +153,7 @@ public class RoadTests : Scene
 		Assert.Null(Clone("MagnetStar"));
 
 		Host.Run(12.8f);
+		Assert.Equal(1.2f, GUI.drawn[0].rect.height, 2);
 		Assert.True(Controller.magnet);
 		Host.Frame();
 		Assert.False(Controller.magnet);

@@ -68,6 +68,12 @@ public class RunTests : Scene
 		Assert.True(rider.audio.isPlaying);
 		Assert.Equal(18 * 0.1f, rider.transform.position.z, 3);
 		Assert.Equal(18 / 26f, rider.audio.pitch, 3);
+		Assert.Equal(0, rider.rigidbody.velocity.y);
+		Input.mouseDown = Input.mouseHeld = true;
+		Host.Frame();
+		Host.Frame();
+		Assert.Equal(100, rider.rigidbody.velocity.y);
+		Input.mouseHeld = false;
 
 		Player_Handle.turbo = true;
 		Host.Run(0.3f, 0.0125f);
@@ -138,6 +144,9 @@ public class RunTests : Scene
 		Assert.True(Controller.canPlay);
 		Assert.False(Player_Handle.crashed);
 		Assert.Equal(10, Player_Handle.health);
+		float z = rider.transform.position.z;
+		Host.Frame();
+		Assert.Equal(z + 18 * 0.1f, rider.transform.position.z, 3);
 	}
 
 	[Fact]

@@ -36,6 +36,7 @@ public class ScoreTableTests : Scene
 	{
 		Controller.score = 500; Controller.totalAmount = 0; Controller.record = 800; Controller.policescape = 300;
 		PlayerPrefs.SetInt("Record", 800);
+		Make<ScoreTable_Info_Total>();
 		ScoreTable_Info_Total_OutLine outline = Make<ScoreTable_Info_Total_OutLine>();
 		ScoreTable_Info_PoliceScape police = Make<ScoreTable_Info_PoliceScape>();
 		ScoreTable_Info_Record record = Make<ScoreTable_Info_Record>();
@@ -73,7 +74,14 @@ public class ScoreTableTests : Scene
 		Assert.Equal(2, stars.audio.played.Count);
 
 		ScoreTable_Stars.stars = 0;
-		Controller.total = 900;
+		Controller.score = 900;
+		Make<ScoreTable_Info_Total>();
+		Stars();
+		Host.Run(0.7f);
+		Assert.Null(Clone("record"));
+
+		Controller.score = 901;
+		Make<ScoreTable_Info_Total>();
 		Stars();
 		Host.Run(0.7f);
 		Assert.NotNull(Clone("record"));

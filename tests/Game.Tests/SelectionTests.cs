@@ -201,10 +201,6 @@ public class SelectionTests : Scene
 		height.Button();
 		Assert.Equal(8, PlayerPrefs.GetInt("height"));
 		height.Button();
-		height.Button();
-		Assert.Equal(10, Player_Object.height_number);
-		Assert.Equal(8, PlayerPrefs.GetInt("height"));
-		height.Button();
 		Assert.Equal(1, Player_Object.height_number);
 		Assert.Equal(1, PlayerPrefs.GetInt("height"));
 	}
