@@ -40,14 +40,12 @@ public class LevelTests : Scene
 		Controller.level = 1;
 		Level_Selection_Button button = Make<Level_Selection_Button>();
 		button.loading = Prefab("Loading");
+		button.xSizeLandScape = button.ySizeLandScape = 100;
+		button.buttonActive = false;
 		Level_Lock level = Make<Level_Lock>();
 		level.level = 2;
-		foreach (MonoBehaviour b in new MonoBehaviour[] { button, level })
-		{
-			b.GetType().GetField("xSizeLandScape").SetValue(b, 100f);
-			b.GetType().GetField("ySizeLandScape").SetValue(b, 100f);
-			b.GetType().GetField("buttonActive").SetValue(b, false);
-		}
+		level.xSizeLandScape = level.ySizeLandScape = 100;
+		level.buttonActive = false;
 		Click(50, 50);
 		Host.Frame();
 		Assert.Equal(1, Controller.level);
