@@ -40,8 +40,7 @@ public class Coins_Emitter_Holder : MonoBehaviour {
 	}
 	public void Emitt() 
 	{
-		bool dead = Player_Handle.crashed;
-		if(dead == false)
+		if(Player_Handle.crashed == false)
 		{
 			GameObject vehicles_object = Instantiate(vehicles[Random.Range(0,vehiclesQTY)]) as GameObject;
 			vehicles_object.transform.position = new Vector3(vehicles_object.transform.position.x, vehicles_object.transform.position.y, transform.position.z);

@@ -18,8 +18,7 @@ public class Coins_Trigger : MonoBehaviour {
 
 	public void OnTriggerEnter (Collider other) 
 	{
-		var _true = true;
-		if((Controller.canPlay == _true)&&(other.transform.tag == "Player"))
+		if((Controller.canPlay == true)&&(other.transform.tag == "Player"))
 		{
 			other.SendMessage("Score_S",SendMessageOptions.DontRequireReceiver);
 			score_sound.SendMessage("Score_Sound",SendMessageOptions.DontRequireReceiver);
@@ -30,9 +29,7 @@ public class Coins_Trigger : MonoBehaviour {
 	
 	public void Update () 
 	{
-		var _true = true;
-		
-		if(Controller.magnet == _true)
+		if(Controller.magnet == true)
 		{
 			if(transform.position.z <= player.transform.position.z + 8)
 			{

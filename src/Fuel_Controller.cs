@@ -47,16 +47,14 @@ public class Fuel_Controller : MonoBehaviour {
 
 	public void Update () 
 	{
-		var _true = true;
-		
-		if(Controller.canPlay == _true)
+		if(Controller.canPlay == true)
 		{
 			ySizePortrait += 8 * Time.deltaTime;
 			ySizeLandScape += 8 * Time.deltaTime;
 			
 			if(ySizePortrait > -1)
 			{
-				if(magnet == _true)
+				if(magnet == true)
 				{
 					Controller.magnet = false;
 					Magnet_End();

@@ -26,8 +26,6 @@ public class GUI_Texture_Location_Button_Play : MonoBehaviour
 	void OnGUI () 
 	{
 		
-		bool	b_true = true;
-		
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		float rx = Screen.width / native_width;
@@ -35,7 +33,7 @@ public class GUI_Texture_Location_Button_Play : MonoBehaviour
 		
 		GUI.matrix = Matrix4x4.TRS (new Vector3(0, 0, 0), Quaternion.identity, new Vector3 (rx, ry, 1));
 		
-		if(button == b_true)
+		if(button == true)
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeLeft)
 		{
 		   

@@ -64,9 +64,8 @@ public class Info_Get_Treasure : MonoBehaviour{
 	}
 	public virtual void  Update (){
 		
-		bool test = true;
 		// Destroy takes effect at the end of the frame, so the prompt is spawned only once.
-		if (Player_Handle2.complete == test){
+		if (Player_Handle2.complete == true){
 			Instantiate (info_backtostart);
 			Destroy (gameObject);
 		}

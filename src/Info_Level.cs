@@ -77,11 +77,9 @@ public class Info_Level : MonoBehaviour{
 	
 	public virtual void  Update (){
 
-		bool test = true;
-
 		// Level 7 gives "07" and level 12 gives "012".
 		text = "0" + Controller.level.ToString("F0");
-		if (start == test){
+		if (start == true){
 			// Slides in at 5000 units per second; only the landscape rect moves, and the portrait
 			// rect stays fixed.
 			if (xPositionLandScape < start_x)

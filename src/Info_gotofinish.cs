@@ -60,9 +60,8 @@ public class Info_gotofinish : MonoBehaviour{
 	}
 	public virtual void  Update (){
 		
-		bool test = true;
 		// Runs every frame, so the object disappears as soon as the flag turns true.
-		if (Player_Handle2.finished ==  test)
+		if (Player_Handle2.finished == true)
 			Destroy (gameObject);
 	}
 	

@@ -8,7 +8,7 @@ public class Level_Instantiate : MonoBehaviour
 	
 	void Start ()
 	{
-		GameObject Level1 = (GameObject) Instantiate(level[Level_Creator.level_number]);
+		Instantiate(level[Level_Creator.level_number]);
 		Destroy(gameObject);
 	}
 }

@@ -33,8 +33,6 @@ public class Level_Lock : MonoBehaviour
 	//GUI:
 	public void OnGUI () 
 	{		
-		bool equalsTrue = true;
-		
 		//Depth
 		GUI.depth = this.depth;
 		
@@ -50,7 +48,7 @@ public class Level_Lock : MonoBehaviour
 		
 		if (Screen.width==800 || Screen.orientation==ScreenOrientation.Landscape || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight)
 		{
-			if (buttonActive == equalsTrue)
+			if (buttonActive == true)
 			if(GUI.Button(new Rect(xPositionLandScape , yPositionLandScape , xSizeLandScape, ySizeLandScape), "", style_1)) 
 			{
 				Button ();
@@ -58,7 +56,7 @@ public class Level_Lock : MonoBehaviour
 		}
 		else
 		{
-			if (buttonActive == equalsTrue)
+			if (buttonActive == true)
 				if(GUI.Button(new Rect(xPositionPortrait, yPositionPortrait , xSizePortrait, ySizePortrait), "", style_1)) 
 				{
 					Button ();

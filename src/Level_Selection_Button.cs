@@ -34,8 +34,6 @@ public class Level_Selection_Button : MonoBehaviour
 	//GUI:
 	public void OnGUI () 
 	{
-		bool equalsTrue = true;
-		
 		//Depth
 		GUI.depth=this.depth;
 		
@@ -51,7 +49,7 @@ public class Level_Selection_Button : MonoBehaviour
 		
 		if (Screen.width==800 || Screen.orientation==ScreenOrientation.Landscape || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight)
 		{
-			if (buttonActive == equalsTrue)
+			if (buttonActive == true)
 			if(GUI.Button(new Rect(xPositionLandScape , yPositionLandScape , xSizeLandScape, ySizeLandScape), "", style_1)) 
 			{
 				Button ();
@@ -59,7 +57,7 @@ public class Level_Selection_Button : MonoBehaviour
 		}
 		else
 		{
-			if (buttonActive == equalsTrue)
+			if (buttonActive == true)
 				if(GUI.Button(new Rect(xPositionPortrait, yPositionPortrait , xSizePortrait, ySizePortrait), "", style_1)) 
 			    {
 					Button ();

@@ -30,8 +30,6 @@ public class Location_Button_Next_GUI : MonoBehaviour
 	//GUI:
 	public void OnGUI () 
 	{
-		bool equalsTrue = true;
-		
 		//Depth
 		GUI.depth = this.depth;
 		
@@ -45,7 +43,7 @@ public class Location_Button_Next_GUI : MonoBehaviour
 		
 		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (ratio_w, ratio_h, 1));
 
-		if (buttonActive == equalsTrue)
+		if (buttonActive == true)
 		
 			if (Screen.width==800 || Screen.orientation==ScreenOrientation.Landscape || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight)
 			{

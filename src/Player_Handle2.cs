@@ -76,14 +76,12 @@ public class Player_Handle2 : MonoBehaviour {
 	public virtual void Jump () {
 		if (!finished){
 			if (!doubleJump){
-				int rigidbodyvelocity = 10;
 				Vector3 velocity = rigidbody.velocity;
-				velocity.y = rigidbodyvelocity ;
+				velocity.y = 10;
 				rigidbody.velocity = velocity;
 			} else if(doubleJump){
-				int rigidbodyvelocity = 12;
 				Vector3 velocity = rigidbody.velocity;
-				velocity.y = rigidbodyvelocity ;
+				velocity.y = 12;
 				rigidbody.velocity = velocity;
 			}
 	  audio.PlayOneShot(audio_fly);

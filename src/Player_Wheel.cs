@@ -28,9 +28,7 @@ public class Player_Wheel : MonoBehaviour {
 	}
 	public void WheelUpdate () 
 	{
-		var _R = true;
-		
-		if(R == _R)
+		if(R == true)
 		{
 			GameObject obj_right = Instantiate(wheel_obj[wheel - 1]) as GameObject;
 			obj_right.transform.localScale 	= new Vector3(wheel_size, obj_right.transform.localScale.y, obj_right.transform.localScale.z);
@@ -59,14 +57,11 @@ public class Player_Wheel : MonoBehaviour {
 			WheelUpdate ();
 		}
 		
-		float x_two = 1.2f;
-		transform.localScale = new Vector3 (x_two, transform.localScale.y, transform.localScale.z); 
+		transform.localScale = new Vector3 (1.2f, transform.localScale.y, transform.localScale.z); 
 		
-		float y_two = wheel_size * 1.3f;
-		transform.localScale = new Vector3(transform.localScale.x, y_two, transform.localScale.z);   
+		transform.localScale = new Vector3(transform.localScale.x, wheel_size * 1.3f, transform.localScale.z);   
 		
-		float z_two = wheel_size * 1.3f;
-		transform.localScale = new Vector3(transform.localScale.x, transform.localScale.y, z_two); 
+		transform.localScale = new Vector3(transform.localScale.x, transform.localScale.y, wheel_size * 1.3f); 
 		
 		if(wheel_size > 1.328f) 
 		{

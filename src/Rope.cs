@@ -5,9 +5,7 @@ public class Rope : MonoBehaviour {
 
 	public void Update () 
 	{
-		var _true = true;
-		
-		if((Player_Handle2.complete == _true)&&(Player_Handle2.crashed == false))
+		if((Player_Handle2.complete == true)&&(Player_Handle2.crashed == false))
 		{
 			renderer.enabled = true;
 		}

@@ -101,10 +101,9 @@ public class ScoreTable_Info_Total : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var flag = true;
 		// The text is taken before this frame's step, so the display lags the count by one frame.
 		this.text = ScoreTable_Info_Total.textCount.ToString("F0");
-		if (this.can_count == flag) {
+		if (this.can_count == true) {
 			// This skips ahead so that at most 800 points are left to count. A total of 1000
 			// starts the count at 200 and, at 300 per second, finishes in about 2.7 seconds. A
 			// total of 500 counts up from 0.

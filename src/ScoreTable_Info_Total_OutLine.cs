@@ -102,9 +102,8 @@ public class ScoreTable_Info_Total_OutLine : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var flag = true;
 		this.text = this.textCount.ToString("F0");
-		if (this.can_count == flag) {
+		if (this.can_count == true) {
 			// The count jumps to 800 below the total. For a total of 2000, counting starts at 1200
 			// and ends about 2.7 seconds later.
 			if (this.textCount < Controller.total - 800f) {

@@ -28,8 +28,6 @@ public class Selection_Button_Back_GUI : MonoBehaviour
 	void OnGUI ()
 	{
 		
-		bool b_true = true;
-		
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		float rx = Screen.width / native_width;
@@ -46,7 +44,7 @@ public class Selection_Button_Back_GUI : MonoBehaviour
 		
 		}
 	
-		else if (buttonActive == b_true)
+		else if (buttonActive == true)
 		if (GUI.Button (new Rect (xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), "", style_1))
 		{	Button();
 		}

@@ -38,8 +38,6 @@ public class Selection_Button_Left_GUI : MonoBehaviour
     //Display buttom for previous player.
     void OnGUI()
     {
-		bool ifActive = true;
-
         //Set Depth and skin
         GUI.depth = depth;
         GUI.skin = guiSkin;
@@ -50,7 +48,7 @@ public class Selection_Button_Left_GUI : MonoBehaviour
         GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(se_x, se_y, 1));
 
         //Check if button should be active
-        if (buttonActive == ifActive)
+        if (buttonActive == true)
         {
             if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
             {

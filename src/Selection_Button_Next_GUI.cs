@@ -42,10 +42,6 @@ public class Selection_Button_Next_GUI : MonoBehaviour
     //Display buttom for next level.
     void OnGUI()
     {
-		// Local constant compared with buttonActive, so the checks below pass exactly when
-		// buttonActive is true.
-		bool ifActive = true;
-
         //Set Depth and skin
         GUI.depth = depth;
         GUI.skin = guiSkin;
@@ -63,7 +59,7 @@ public class Selection_Button_Next_GUI : MonoBehaviour
         {
             // Here the orientation is tested before activity, unlike the arrow buttons. The
             // outcome is the same: the button is drawn only while buttonActive is true.
-            if (buttonActive == ifActive)
+            if (buttonActive == true)
             {
                 if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1))
                 {
@@ -73,7 +69,7 @@ public class Selection_Button_Next_GUI : MonoBehaviour
                 }
             }
         }
-        else if (buttonActive == ifActive)
+        else if (buttonActive == true)
         {
             if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), string.Empty, style_1))
             {

@@ -32,8 +32,7 @@ public class Stars_Trigger : MonoBehaviour {
 	}
 	public void OnTriggerEnter (Collider other) 
 	{
-		var _true = true;
-		if((Controller.canPlay == _true)&&(other.transform.tag == "Player"))
+		if((Controller.canPlay == true)&&(other.transform.tag == "Player"))
 		{
 			other.SendMessage("Stars",SendMessageOptions.DontRequireReceiver);
 			score_sound.SendMessage("Score_Sound",SendMessageOptions.DontRequireReceiver);
@@ -49,9 +48,7 @@ public class Stars_Trigger : MonoBehaviour {
 	}
 	public void Update () 
 	{
-		var _true = true;
-		
-		if(Controller.magnet == _true)
+		if(Controller.magnet == true)
 		{
 			if(transform.position.z <= player.transform.position.z + 8)
 			{

@@ -44,15 +44,13 @@ public class Times_Controller : MonoBehaviour {
 	
 	public void Update () 
 	{
-		var _true = true;
-		
 		if (xSizePortrait > 390) 
 		{
 			xSizePortrait = 0;
 			Times_Add();
 		}
 		
-		if((Player_Handle.turbo == _true)&&(Controller.canPlay == _true)) 
+		if((Player_Handle.turbo == true)&&(Controller.canPlay == true)) 
 		{
 			xSizePortrait += Time.deltaTime * 60;
 		}
