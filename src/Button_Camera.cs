@@ -55,7 +55,7 @@ public class Button_Camera : MonoBehaviour
 			float ry = Screen.height / native_height;
 			GUI.matrix = Matrix4x4.TRS ( new Vector3(0,0,0),Quaternion.identity, new Vector3 (rx,ry,1));
 			
-			if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft ||
+			if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft ||
 				 Screen.orientation == ScreenOrientation.LandscapeRight) 
 			{	
 				 if(GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), "", style_1))

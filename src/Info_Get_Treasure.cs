@@ -83,7 +83,7 @@ public class Info_Get_Treasure : MonoBehaviour{
 		
 		GUI.matrix = Matrix4x4.TRS (new Vector3 (0,0,0),Quaternion.identity, new Vector3(rx,ry,1));
 		// A screen exactly 800 pixels wide uses the landscape rect whatever its orientation.
-		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft 
+		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape 
 				     || Screen.orientation == ScreenOrientation.LandscapeRight 
 				     || Screen.orientation == ScreenOrientation.LandscapeLeft ){
 			if (GUI.Button (new Rect (xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),"", style_1 )){

@@ -60,7 +60,7 @@ public class Info_Level : MonoBehaviour{
 		float ry=  (Screen.height/native_height);
 		
 		GUI.matrix = Matrix4x4.TRS (new Vector3 (0,0,0),Quaternion.identity, new Vector3(rx,ry,1));
-		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft 
+		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape 
 		    || Screen.orientation == ScreenOrientation.LandscapeRight 
 		    || Screen.orientation == ScreenOrientation.LandscapeLeft ){
 			if (GUI.Button (new Rect (xPositionLandScape,yPositionLandScape,xSizeLandScape,ySizeLandScape),text, style_1 )){

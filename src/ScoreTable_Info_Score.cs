@@ -36,7 +36,7 @@ public class ScoreTable_Info_Score : MonoBehaviour {
         float h = Screen.width / native_width;
         float v = Screen.height / native_height;
         GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(h, v, 1));
-        if ((((Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft) || Screen.orientation == ScreenOrientation.LandscapeLeft) || Screen.orientation == ScreenOrientation.LandscapeRight)) {
+        if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) {
             GUI.Box(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1);
         }
         else {

@@ -101,7 +101,7 @@ public class Selection_Button_BuyNow : MonoBehaviour
             // chosen when the width is exactly 800 pixels or the orientation is Landscape
             // (LandscapeLeft) or LandscapeRight; any other value, such as Portrait or
             // PortraitUpsideDown, uses the portrait rectangle.
-            if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
+            if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
             {
                 // GUI.Button returns true only for the release event over its rect. So Button runs
                 // once per tap, even though OnGUI is called several times per frame.

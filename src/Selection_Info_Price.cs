@@ -101,7 +101,7 @@ public class Selection_Info_Price : MonoBehaviour {
         if ((Controller.Player == 22)) {
             text = Controller.Player22Price.ToString("F0");
         }
-        if ((((Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft) || Screen.orientation == ScreenOrientation.LandscapeLeft) || Screen.orientation == ScreenOrientation.LandscapeRight)) {
+        if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) {
             if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1)) {
                 SendMessage("Button", SendMessageOptions.DontRequireReceiver);
             }
