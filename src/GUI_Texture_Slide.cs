@@ -47,7 +47,7 @@ public class GUI_Texture_Slide : MonoBehaviour {
     public virtual void Update() {
         // It moves right at 4000 units per second and is clamped at start_x. For example, from
         // -2000 to 100 takes about 0.5 s.
-        if (!(xPositionPortrait >= start_x)) {
+        if (xPositionPortrait < start_x) {
             xPositionPortrait += 4000 * Time.deltaTime;
         }
         else xPositionPortrait = start_x;

@@ -45,14 +45,14 @@ public class Player_Handle2 : MonoBehaviour {
 		}
 
 		if(Input.GetMouseButtonDown(0) && !crashed)
-		if(!(transform.position.y>=30)){
+		if(transform.position.y<30){
 		Controller.canPlay = true;
 		if (!complete)Physics.gravity = new Vector3(0,-40,0);
 		if (complete)Physics.gravity = new Vector3(0,-40,0);
 		Jump();
 		}
 		if(Input.GetKeyDown(KeyCode.A) && !crashed)
-		if(!(transform.position.y>=30)){
+		if(transform.position.y<30){
 		Controller.canPlay = true;
 		if (!complete)Physics.gravity = new Vector3(0,-40,0);
 		if (complete)Physics.gravity = new Vector3(0,-40,0);

@@ -18,27 +18,27 @@ public class Player_Selection_Holder : MonoBehaviour {
     }
     public virtual void Instantiate_Player() {
         Destroy(GameObject.Find("Player_Object"));
-        GameObject player_object = (GameObject)Instantiate(player[(Controller.Player - 1)]);
+        GameObject player_object = (GameObject)Instantiate(player[Controller.Player - 1]);
         player_object.transform.position = transform.position;
         player_object.transform.parent = transform;
         player_object.transform.name = "Player_Object";
     }
     public virtual void Update() {
-        transform.Rotate(0, (10 * Time.deltaTime), 0, Space.World);
-        if ((Input.touchCount == 1)) {
+        transform.Rotate(0, 10 * Time.deltaTime, 0, Space.World);
+        if (Input.touchCount == 1) {
             Touch touch = Input.GetTouch(0);
-            if ((touch.phase == TouchPhase.Moved)) {
-                counter += (10 * Time.deltaTime);
-                if (!(counter <= 1)) {
-                    h = (horozontalSpeed * touch.deltaPosition.x);
+            if (touch.phase == TouchPhase.Moved) {
+                counter += 10 * Time.deltaTime;
+                if (counter > 1) {
+                    h = horozontalSpeed * touch.deltaPosition.x;
                     transform.Rotate(0, -h, 0, Space.World);
-                    if ((!transform.audio.isPlaying)) {
+                    if (!transform.audio.isPlaying) {
                         transform.audio.Play();
                     }
                 }
             } else {
                 counter = 0;
-                if ((transform.audio.isPlaying)) {
+                if (transform.audio.isPlaying) {
                     transform.audio.Stop();
                 }
             }

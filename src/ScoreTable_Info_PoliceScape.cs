@@ -44,13 +44,13 @@ public class ScoreTable_Info_PoliceScape : MonoBehaviour {
         }
     }
     public virtual void Update() {
-        if ((!(textCount >= (Controller.policescape - 1000f)))) {
-            textCount = (Controller.policescape - 800f);
+        if (textCount < Controller.policescape - 1000f) {
+            textCount = Controller.policescape - 800f;
         }
-        if ((!(textCount >= Controller.policescape))) {
-            textCount += (300 * Time.deltaTime);
+        if (textCount < Controller.policescape) {
+            textCount += 300 * Time.deltaTime;
         }
-        if ((textCount > Controller.policescape)) {
+        if (textCount > Controller.policescape) {
             textCount = Controller.policescape;
         }
         text = textCount.ToString("F0");

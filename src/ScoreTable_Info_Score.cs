@@ -44,13 +44,13 @@ public class ScoreTable_Info_Score : MonoBehaviour {
         }
     }
     public virtual void Update() {
-        if ((!(textCount >= (Controller.score - 1000f)))) {
-            textCount = (Controller.score - 800f);
+        if (textCount < Controller.score - 1000f) {
+            textCount = Controller.score - 800f;
         }
-        if ((!(textCount >= Controller.score))) {
-            textCount += (300 * Time.deltaTime);
+        if (textCount < Controller.score) {
+            textCount += 300 * Time.deltaTime;
         }
-        if ((!(textCount <= Controller.score))) {
+        if (textCount > Controller.score) {
             textCount = Controller.score;
             transform.parent.audio.Stop();
         }

@@ -22,52 +22,52 @@ public class ScoreTable_Stars : MonoBehaviour {
         int record_before = Controller.record;
         yield return new WaitForSeconds(0.2f);
         int sound;
-        if ((stars > 0)) {
+        if (stars > 0) {
             yield return new WaitForSeconds(0.4f);
             sound = UnityEngine.Random.Range(1, 4);
-            if ((sound == 1)) {
+            if (sound == 1) {
                 audio.PlayOneShot(audio_score_01);
             }
-            if ((sound == 2)) {
+            if (sound == 2) {
                 audio.PlayOneShot(audio_score_02);
             }
-            if ((sound == 3)) {
+            if (sound == 3) {
                 audio.PlayOneShot(audio_score_03);
             }
             Instantiate(star_01_star);
             Instantiate(star_01);
         }
-        if ((stars > 1)) {
+        if (stars > 1) {
             yield return new WaitForSeconds(0.4f);
             sound = UnityEngine.Random.Range(1, 4);
-            if ((sound == 1)) {
+            if (sound == 1) {
                 audio.PlayOneShot(audio_score_01);
             }
-            if ((sound == 2)) {
+            if (sound == 2) {
                 audio.PlayOneShot(audio_score_02);
             }
-            if ((sound == 3)) {
+            if (sound == 3) {
                 audio.PlayOneShot(audio_score_03);
             }
             Instantiate(star_02_star);
             Instantiate(star_02);
         }
-        if ((stars > 2)) {
+        if (stars > 2) {
             yield return new WaitForSeconds(0.4f);
             sound = UnityEngine.Random.Range(1, 4);
-            if ((sound == 1)) {
+            if (sound == 1) {
                 audio.PlayOneShot(audio_score_01);
             }
-            if ((sound == 2)) {
+            if (sound == 2) {
                 audio.PlayOneShot(audio_score_02);
             }
-            if ((sound == 3)) {
+            if (sound == 3) {
                 audio.PlayOneShot(audio_score_03);
             }
             Instantiate(star_03_star);
             Instantiate(star_03);
         }
-        if ((Controller.total > record_before)) {
+        if (Controller.total > record_before) {
             yield return new WaitForSeconds(0.4f);
             audio.PlayOneShot(audio_record);
             Instantiate(record_star);

@@ -5,7 +5,7 @@ using UnityEngine;
 public class Selection_Button_Play : MonoBehaviour {
     public GameObject loading;
     public virtual void Button() {
-        if ((!Controller.showingQuestion)) {
+        if (!Controller.showingQuestion) {
             Application.LoadLevel("Location");
         }
     }

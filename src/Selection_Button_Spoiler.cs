@@ -12,11 +12,11 @@ public class Selection_Button_Spoiler : MonoBehaviour {
         audio.Stop();
         audio.Play();
         Player_Spoiler.spoiler_update = 1;
-        if ((!Controller.showingQuestion)) {
-            if ((Player_Spoiler.spoiler >= 10)) {
+        if (!Controller.showingQuestion) {
+            if (Player_Spoiler.spoiler >= 10) {
                 Player_Spoiler.spoiler = 0;
             }
-            if ((Player_Spoiler.spoiler < 10)) {
+            if (Player_Spoiler.spoiler < 10) {
                 Player_Spoiler.spoiler++;
             }
         }

@@ -15,12 +15,12 @@ public class Selection_Button_Wheel : MonoBehaviour {
         destroy_wheels = true;
         yield return new WaitForSeconds(0.01f);
         destroy_wheels = false;
-        if ((!Controller.showingQuestion)) {
+        if (!Controller.showingQuestion) {
             Player_Wheel.wheel_update = 4;
-            if ((Player_Wheel.wheel == 10)) {
+            if (Player_Wheel.wheel == 10) {
                 Player_Wheel.wheel = 0;
             }
-            if ((Player_Wheel.wheel < 10)) {
+            if (Player_Wheel.wheel < 10) {
                 Player_Wheel.wheel++;
             }
         }

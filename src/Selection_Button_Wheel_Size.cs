@@ -8,8 +8,8 @@ public class Selection_Button_Wheel_Size : MonoBehaviour {
     public virtual void Button() {
         audio.Stop();
         audio.Play();
-        if ((!Controller.showingQuestion)) {
-            if ((!(Player_Wheel.wheel_size >= 1.31f))) {
+        if (!Controller.showingQuestion) {
+            if (Player_Wheel.wheel_size < 1.31f) {
                 Player_Wheel.wheel_size += 0.04f;
                 Player_Selection.height += 0.01f;
             } else {

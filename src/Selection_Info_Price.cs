@@ -35,70 +35,70 @@ public class Selection_Info_Price : MonoBehaviour {
         float h = Screen.width / native_width;
         float v = Screen.height / native_height;
         GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(h, v, 1));
-        if ((Controller.Player == 1)) {
+        if (Controller.Player == 1) {
             text = Controller.Player01Price.ToString("F0");
         }
-        if ((Controller.Player == 2)) {
+        if (Controller.Player == 2) {
             text = Controller.Player02Price.ToString("F0");
         }
-        if ((Controller.Player == 3)) {
+        if (Controller.Player == 3) {
             text = Controller.Player03Price.ToString("F0");
         }
-        if ((Controller.Player == 4)) {
+        if (Controller.Player == 4) {
             text = Controller.Player04Price.ToString("F0");
         }
-        if ((Controller.Player == 5)) {
+        if (Controller.Player == 5) {
             text = Controller.Player05Price.ToString("F0");
         }
-        if ((Controller.Player == 6)) {
+        if (Controller.Player == 6) {
             text = Controller.Player06Price.ToString("F0");
         }
-        if ((Controller.Player == 7)) {
+        if (Controller.Player == 7) {
             text = Controller.Player07Price.ToString("F0");
         }
-        if ((Controller.Player == 8)) {
+        if (Controller.Player == 8) {
             text = Controller.Player08Price.ToString("F0");
         }
-        if ((Controller.Player == 9)) {
+        if (Controller.Player == 9) {
             text = Controller.Player09Price.ToString("F0");
         }
-        if ((Controller.Player == 10)) {
+        if (Controller.Player == 10) {
             text = Controller.Player10Price.ToString("F0");
         }
-        if ((Controller.Player == 11)) {
+        if (Controller.Player == 11) {
             text = Controller.Player11Price.ToString("F0");
         }
-        if ((Controller.Player == 12)) {
+        if (Controller.Player == 12) {
             text = Controller.Player12Price.ToString("F0");
         }
-        if ((Controller.Player == 13)) {
+        if (Controller.Player == 13) {
             text = Controller.Player13Price.ToString("F0");
         }
-        if ((Controller.Player == 14)) {
+        if (Controller.Player == 14) {
             text = Controller.Player14Price.ToString("F0");
         }
-        if ((Controller.Player == 15)) {
+        if (Controller.Player == 15) {
             text = Controller.Player15Price.ToString("F0");
         }
-        if ((Controller.Player == 16)) {
+        if (Controller.Player == 16) {
             text = Controller.Player16Price.ToString("F0");
         }
-        if ((Controller.Player == 17)) {
+        if (Controller.Player == 17) {
             text = Controller.Player17Price.ToString("F0");
         }
-        if ((Controller.Player == 18)) {
+        if (Controller.Player == 18) {
             text = Controller.Player18Price.ToString("F0");
         }
-        if ((Controller.Player == 19)) {
+        if (Controller.Player == 19) {
             text = Controller.Player19Price.ToString("F0");
         }
-        if ((Controller.Player == 20)) {
+        if (Controller.Player == 20) {
             text = Controller.Player20Price.ToString("F0");
         }
-        if ((Controller.Player == 21)) {
+        if (Controller.Player == 21) {
             text = Controller.Player21Price.ToString("F0");
         }
-        if ((Controller.Player == 22)) {
+        if (Controller.Player == 22) {
             text = Controller.Player22Price.ToString("F0");
         }
         if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) {
