@@ -6,12 +6,10 @@ using UnityEngine;
 
 [System.Serializable]
 public class Button_Next : MonoBehaviour {
-    public Button_Next() {}
     public virtual void Button() {
         if (!Controller.showingQuestion) {
             audio.Play ();
             Application.LoadLevel (3);
         }
     }
-    public virtual void Main() {}
 }

@@ -9,7 +9,6 @@ using System.Collections;
 public class Button_Play : MonoBehaviour {
     public GameObject loading;
     public GameObject controller;
-    public Button_Play() {}
     public virtual void Start() {
         controller = GameObject.Find ("Controller");
     }
@@ -20,5 +19,4 @@ public class Button_Play : MonoBehaviour {
         Application.LoadLevel ("Selection");
         Destroy (gameObject);
     }
-    public virtual void Main() {}
 }

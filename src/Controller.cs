@@ -320,7 +320,7 @@ public class Controller : MonoBehaviour
 	/// Unity runs a Start that returns IEnumerator as a coroutine, which lets this method wait
 	/// before changing scenes.
 	/// </summary>
-	public System.Collections.IEnumerator Start () 
+	public IEnumerator Start () 
 	{
 		// Loading comes first so that the music check below sees the saved setting, not the
 		// field's default.
@@ -505,7 +505,7 @@ public class Controller : MonoBehaviour
 	/// about one second. Playback itself is not stopped, and the fade only runs when started with
 	/// StartCoroutine.
 	/// </summary>
-	public System.Collections.IEnumerator MusicStop () {
+	public IEnumerator MusicStop () {
 		
 		for (int step = 0; step < 10; step++)
 		{

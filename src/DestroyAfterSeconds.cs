@@ -7,7 +7,7 @@ public class DestroyAfterSeconds : MonoBehaviour
 {
 	public float seconds = 5;
 	
-	public System.Collections.IEnumerator Start () 
+	public IEnumerator Start () 
 	{
 		yield return new WaitForSeconds ( seconds);
 		Destroy (gameObject);

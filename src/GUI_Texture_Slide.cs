@@ -66,5 +66,4 @@ public class GUI_Texture_Slide : MonoBehaviour {
             if (GUI.Button (new Rect (xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), "", style_1)) SendMessage ("Button", SendMessageOptions.DontRequireReceiver);
         }
     }
-    public virtual void Main() {}
 }

@@ -69,5 +69,4 @@ public class GamePlayController : MonoBehaviour {
             yield return new WaitForSeconds (20);
         }
     }
-    public virtual void Main() {}
 }

@@ -7,7 +7,6 @@ using UnityEngine;
 [System.Serializable]
 public class MainMenu_Button_Quit : MonoBehaviour {
     public GameObject controller;
-    public MainMenu_Button_Quit() {}
     public virtual void Start() {
         controller = GameObject.Find ("Controller");
         Controller.showingQuestion = false;
@@ -19,5 +18,4 @@ public class MainMenu_Button_Quit : MonoBehaviour {
             Application.Quit ();
         }
     }
-    public virtual void Main() {}
 }

@@ -100,9 +100,4 @@ public class ScoreTable_Info_Record : MonoBehaviour
 			GUI.Box(new Rect(this.xPositionPortrait, this.yPositionPortrait, this.xSizePortrait, this.ySizePortrait), this.text, this.style_1);
 		}
 	}
-
-    public virtual void Main()
-    {
-
-    }
 }

@@ -126,9 +126,4 @@ public class ScoreTable_Info_Total : MonoBehaviour
 			this.xPositionPortrait = this.start_x;
 		}
 	}
-
-    public virtual void Main()
-    {
-
-    }
 }

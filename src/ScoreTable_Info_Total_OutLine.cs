@@ -124,9 +124,4 @@ public class ScoreTable_Info_Total_OutLine : MonoBehaviour
 			this.xPositionPortrait = this.start_x;
 		}
 	}
-
-    public virtual void Main()
-    {
-
-    }
 }
