@@ -6,10 +6,10 @@ public class Player_Selection_Holder : MonoBehaviour {
     public float counter;
     private float h;
     private float v;
-    private float horozontalSpeed;
+    private float horizontalSpeed;
     private float verticalSpeed;
     public Player_Selection_Holder() {
-        horozontalSpeed = 2f;
+        horizontalSpeed = 2f;
         verticalSpeed = 2f;
     }
     public virtual void Start() {
@@ -30,7 +30,7 @@ public class Player_Selection_Holder : MonoBehaviour {
             if (touch.phase == TouchPhase.Moved) {
                 counter += 10 * Time.deltaTime;
                 if (counter > 1) {
-                    h = horozontalSpeed * touch.deltaPosition.x;
+                    h = horizontalSpeed * touch.deltaPosition.x;
                     transform.Rotate(0, -h, 0, Space.World);
                     if (!transform.audio.isPlaying) {
                         transform.audio.Play();

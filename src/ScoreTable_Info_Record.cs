@@ -92,8 +92,8 @@ public class ScoreTable_Info_Record : MonoBehaviour
 		// Each axis scales on its own. On a 1280x720 screen both factors are 0.667, so a rect
 		// authored 1920 wide covers 1280 pixels, and other aspect ratios stretch the box.
 		var scaleX = Screen.width / this.native_width;
-		var num = Screen.height / this.native_height;
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(scaleX, num, 1f));
+		var scaleY = Screen.height / this.native_height;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(scaleX, scaleY, 1f));
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) {
 			GUI.Box(new Rect(this.xPositionLandScape, this.yPositionLandScape, this.xSizeLandScape, this.ySizeLandScape), this.text, this.style_1);
 		} else {

@@ -73,8 +73,8 @@ public class ScoreTable_Info_Total_OutLine : MonoBehaviour
 		GUI.depth = this.depth;
 		GUI.skin = this.guiSkin;
 		var scaleX = Screen.width / this.native_width;
-		var num = Screen.height / this.native_height;
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(scaleX, num, 1f));
+		var scaleY = Screen.height / this.native_height;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(scaleX, scaleY, 1f));
 		// The landscape rectangle is used for either landscape orientation or an 800-pixel-wide
 		// screen. Any other orientation uses the portrait rectangle.
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight) {
