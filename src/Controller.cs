@@ -338,8 +338,7 @@ public class Controller : MonoBehaviour
 		// Keeps this object, and with it its AudioSource and music, alive when MainMenu replaces
 		// the current scene.
 		DontDestroyOnLoad(transform.gameObject);
-		// -1 equals SleepTimeout.NeverSleep, so the device screen stays on.
-		Screen.sleepTimeout = (-1);
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		yield return new WaitForSeconds (6.0f);
 		Application.LoadLevel ("MainMenu");
 	}
