@@ -14,6 +14,8 @@ public abstract class Scene
 		Host.Reset();
 		Controller.showingQuestion = false;
 		Controller.canPlay = false;
+		Player_Handle.crashed = false;
+		Player_Handle2.crashed = false;
 	}
 
 	/// <summary>A scene object with the component and an AudioSource, as the scene holds it.</summary>
