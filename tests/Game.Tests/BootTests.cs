@@ -13,7 +13,7 @@ public class BootTests : Scene
 	}
 
 	[Fact]
-	public void J1_boot_loads_saved_progress_and_opens_the_main_menu_after_six_seconds()
+	public void boot_loads_saved_progress_and_opens_the_main_menu_after_six_seconds()
 	{
 		PlayerPrefs.SetInt("TotalAmount", 5000);
 		PlayerPrefs.SetInt("Player", 3);
@@ -42,7 +42,7 @@ public class BootTests : Scene
 	}
 
 	[Fact]
-	public void J1_first_run_saves_car_one_and_plays_the_music()
+	public void first_run_saves_car_one_and_plays_the_music()
 	{
 		GameObject controller = Boot();
 		Host.Frame();
@@ -53,7 +53,7 @@ public class BootTests : Scene
 	}
 
 	[Fact]
-	public void J2_SetInt_message_saves_every_key_and_GetInt_reads_them_back()
+	public void SetInt_message_saves_every_key_and_GetInt_reads_them_back()
 	{
 		GameObject controller = Boot();
 		Controller.totalAmount = 2599.7f;
@@ -93,7 +93,7 @@ public class BootTests : Scene
 	}
 
 	[Fact]
-	public void J3_music_fades_by_a_tenth_every_tenth_of_a_second_and_turns_on_and_off()
+	public void music_fades_by_a_tenth_every_tenth_of_a_second_and_turns_on_and_off()
 	{
 		Controller music = Boot().GetComponent<Controller>();
 		Host.Frame();

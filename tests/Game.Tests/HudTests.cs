@@ -4,7 +4,7 @@ using Xunit;
 public class HudTests : Scene
 {
 	[Fact]
-	public void J24_time_falls_while_playing_warns_once_below_ten_and_crashes_once_at_zero()
+	public void time_falls_while_playing_warns_once_below_ten_and_crashes_once_at_zero()
 	{
 		Crashes player = Make<Crashes>("Player");
 		GameTimer timer = Make<GameTimer>();
@@ -31,7 +31,7 @@ public class HudTests : Scene
 	}
 
 	[Fact]
-	public void J25_turbo_fills_the_bar_a_full_bar_adds_to_times_and_an_empty_one_takes_it_back()
+	public void turbo_fills_the_bar_a_full_bar_adds_to_times_and_an_empty_one_takes_it_back()
 	{
 		Make<Crashes>("Player");
 		Times_Controller bar = Make<Times_Controller>();
@@ -58,7 +58,7 @@ public class HudTests : Scene
 	}
 
 	[Fact]
-	public void J25_score_text_speed_panel_and_score_sound()
+	public void score_text_speed_panel_and_score_sound()
 	{
 		GUIText score = new GameObject("Score_Text").AddComponent<GUIText>();
 		score.gameObject.AddComponent<Controller_Score_New>();
@@ -88,7 +88,7 @@ public class HudTests : Scene
 	}
 
 	[Fact]
-	public void J26_camera_button_toggles_with_the_POV_copy_and_returns_on_a_crash()
+	public void camera_button_toggles_with_the_POV_copy_and_returns_on_a_crash()
 	{
 		Button_Camera button = Make<Button_Camera>();
 		button.cam01 = new GameObject("Main").AddComponent<Camera>();
@@ -115,7 +115,7 @@ public class HudTests : Scene
 	}
 
 	[Fact]
-	public void J26_background_view_point_and_rope_follow_the_run()
+	public void background_view_point_and_rope_follow_the_run()
 	{
 		GameObject player = new GameObject("Player");
 		BackGround back = Make<BackGround>();
@@ -140,7 +140,7 @@ public class HudTests : Scene
 	}
 
 	[Fact]
-	public void J26_level_banner_slides_in_holds_and_slides_out()
+	public void level_banner_slides_in_holds_and_slides_out()
 	{
 		Controller.level = 7;
 		Info_Level banner = Make<Info_Level>();
@@ -159,7 +159,7 @@ public class HudTests : Scene
 	}
 
 	[Fact]
-	public void J26_hints_cycle_and_the_back_to_start_prompt_shows_when_complete()
+	public void hints_cycle_and_the_back_to_start_prompt_shows_when_complete()
 	{
 		Player_Handle2.complete = false; Player_Handle2.finished = false;
 		Info_Get_Treasure.info_img = 3;

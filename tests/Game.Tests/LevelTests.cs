@@ -4,7 +4,7 @@ using Xunit;
 public class LevelTests : Scene
 {
 	[Fact]
-	public void J13_choosing_a_level_sets_it_sounds_and_brings_the_loading_screen()
+	public void choosing_a_level_sets_it_sounds_and_brings_the_loading_screen()
 	{
 		Location_Button_Select select = Make<Location_Button_Select>();
 		select.loading = Prefab("Loading");
@@ -35,7 +35,7 @@ public class LevelTests : Scene
 	}
 
 	[Fact]
-	public void J13_an_inactive_level_button_does_nothing_on_a_landscape_screen()
+	public void an_inactive_level_button_does_nothing_on_a_landscape_screen()
 	{
 		Controller.level = 1;
 		Level_Selection_Button button = Make<Level_Selection_Button>();
@@ -54,7 +54,7 @@ public class LevelTests : Scene
 	}
 
 	[Fact]
-	public void J13_levels_five_to_twelve_are_chosen_only_when_bought()
+	public void levels_five_to_twelve_are_chosen_only_when_bought()
 	{
 		Location_Button_Select select = Make<Location_Button_Select>();
 		select.loading = Prefab("Loading");
@@ -69,7 +69,7 @@ public class LevelTests : Scene
 	}
 
 	[Fact]
-	public void J14_buy_button_shows_for_a_locked_level_and_money_above_the_price_unlocks_it()
+	public void buy_button_shows_for_a_locked_level_and_money_above_the_price_unlocks_it()
 	{
 		AudioClip buy = new AudioClip(), cant = new AudioClip();
 		Level_Button_BuyNow button = Make<Level_Button_BuyNow>();
@@ -91,7 +91,7 @@ public class LevelTests : Scene
 	}
 
 	[Fact]
-	public void J15_game_mode_changes_only_to_an_unlocked_mode()
+	public void game_mode_changes_only_to_an_unlocked_mode()
 	{
 		GameMode_Button_Select select = Make<GameMode_Button_Select>();
 		Controller.gameMode = 1;
@@ -105,7 +105,7 @@ public class LevelTests : Scene
 	}
 
 	[Fact]
-	public void J16_back_home_and_the_promotion_buttons()
+	public void back_home_and_the_promotion_buttons()
 	{
 		Make<Location_Button_Back>().Button();
 		Assert.Equal("Selection", Host.requestedLevel);
@@ -139,7 +139,7 @@ public class LevelTests : Scene
 	}
 
 	[Fact]
-	public void J17_start_loading_saves_then_opens_the_level_after_three_seconds()
+	public void start_loading_saves_then_opens_the_level_after_three_seconds()
 	{
 		Controller_Object();
 		Controller.level = 0;
@@ -154,7 +154,7 @@ public class LevelTests : Scene
 	}
 
 	[Fact]
-	public void J17_home_and_restart_loading_screens()
+	public void home_and_restart_loading_screens()
 	{
 		Controller_Object();
 		Controller.totalAmount = 300;
@@ -176,7 +176,7 @@ public class LevelTests : Scene
 	}
 
 	[Fact]
-	public void J17_loading_texts_show_the_time_criminals_and_level()
+	public void loading_texts_show_the_time_criminals_and_level()
 	{
 		Controller.time = 60;
 		Criminals_Controller.criminals = 7;

@@ -4,7 +4,7 @@ using Xunit;
 public class MenuTests : Scene
 {
 	[Fact]
-	public void J4_Escape_saves_progress_then_quits_but_not_while_a_question_shows()
+	public void Escape_saves_progress_then_quits_but_not_while_a_question_shows()
 	{
 		new GameObject("Controller").AddComponent<Controller>().enabled = false;
 		Make<MainMenu_Button_Quit>();
@@ -25,7 +25,7 @@ public class MenuTests : Scene
 	}
 
 	[Fact]
-	public void J5_play_button_sounds_then_opens_Selection_and_is_gone()
+	public void play_button_sounds_then_opens_Selection_and_is_gone()
 	{
 		Button_Play play = Make<Button_Play>("Play");
 		Host.Frame();
@@ -38,7 +38,7 @@ public class MenuTests : Scene
 	}
 
 	[Fact]
-	public void J5_menu_buttons_open_their_scene_or_panel()
+	public void menu_buttons_open_their_scene_or_panel()
 	{
 		GameObject menu = new GameObject("Menu");
 		menu.AddComponent<AudioSource>();
@@ -62,7 +62,7 @@ public class MenuTests : Scene
 	}
 
 	[Fact]
-	public void J5_menu_buttons_do_nothing_while_a_question_shows()
+	public void menu_buttons_do_nothing_while_a_question_shows()
 	{
 		Controller.showingQuestion = true;
 		GameObject menu = new GameObject("Menu");
@@ -78,7 +78,7 @@ public class MenuTests : Scene
 	}
 
 	[Fact]
-	public void J6_on_screen_button_scales_the_layout_picks_the_rect_and_sends_Button()
+	public void on_screen_button_scales_the_layout_picks_the_rect_and_sends_Button()
 	{
 		Screen.width = 960; Screen.height = 540;
 		GUI_Texture_Multiplescreens button = Make<GUI_Texture_Multiplescreens>();
@@ -101,7 +101,7 @@ public class MenuTests : Scene
 	}
 
 	[Fact]
-	public void J6_slide_moves_in_from_off_screen_and_inactive_buttons_draw_nothing()
+	public void slide_moves_in_from_off_screen_and_inactive_buttons_draw_nothing()
 	{
 		Screen.orientation = ScreenOrientation.Portrait;
 		GUI_Texture_Slide slide = Make<GUI_Texture_Slide>();

@@ -11,7 +11,7 @@ public class RoadTests : Scene
 	}
 
 	[Fact]
-	public void J22_each_pass_places_the_next_section_ahead_and_passed_ones_go()
+	public void each_pass_places_the_next_section_ahead_and_passed_ones_go()
 	{
 		Collider player = Player();
 		GameObject section = Prefab("Section");
@@ -49,7 +49,7 @@ public class RoadTests : Scene
 	}
 
 	[Fact]
-	public void J22_coins_and_vehicles_spawn_ahead_until_a_crash()
+	public void coins_and_vehicles_spawn_ahead_until_a_crash()
 	{
 		Collider player = Player();
 		Coins_Emitter coins = Make<Coins_Emitter>();
@@ -76,7 +76,7 @@ public class RoadTests : Scene
 	}
 
 	[Fact]
-	public void J22_lane_texture_centre_and_slope()
+	public void lane_texture_centre_and_slope()
 	{
 		ChangePosition lane = Make<ChangePosition>();
 		lane.position_01 = -2; lane.position_02 = 0; lane.position_03 = 2;
@@ -105,7 +105,7 @@ public class RoadTests : Scene
 	}
 
 	[Fact]
-	public void J23_coins_and_stars_score_with_the_player_and_are_gone()
+	public void coins_and_stars_score_with_the_player_and_are_gone()
 	{
 		Collider player = Player();
 		player.gameObject.AddComponent<AudioSource>();
@@ -131,7 +131,7 @@ public class RoadTests : Scene
 	}
 
 	[Fact]
-	public void J23_the_magnet_pulls_pick_ups_within_eight_until_its_bar_is_full()
+	public void the_magnet_pulls_pick_ups_within_eight_until_its_bar_is_full()
 	{
 		Collider player = Player();
 		Score();
@@ -161,7 +161,7 @@ public class RoadTests : Scene
 	}
 
 	[Fact]
-	public void J23_treasure_rides_with_the_player_and_falls_on_a_crash()
+	public void treasure_rides_with_the_player_and_falls_on_a_crash()
 	{
 		Collider player = Player();
 		player.transform.position = new Vector3(1, 5, 30);
@@ -187,7 +187,7 @@ public class RoadTests : Scene
 	}
 
 	[Fact]
-	public void J23_weapon_finish_and_timed_removals()
+	public void weapon_finish_and_timed_removals()
 	{
 		Collider player = Player();
 		Player_Handle2 flyer = player.gameObject.AddComponent<Player_Handle2>();

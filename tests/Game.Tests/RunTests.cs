@@ -4,7 +4,7 @@ using Xunit;
 public class RunTests : Scene
 {
 	[Fact]
-	public void J18_run_set_up_loads_an_ad_resets_the_run_and_spawns_speed_ups()
+	public void run_set_up_loads_an_ad_resets_the_run_and_spawns_speed_ups()
 	{
 		new GameObject("Controller");
 		new GameObject("Player");
@@ -57,7 +57,7 @@ public class RunTests : Scene
 	}
 
 	[Fact]
-	public void J19_rider_shows_the_car_sounds_its_class_rides_forward_turbos_and_steers()
+	public void rider_shows_the_car_sounds_its_class_rides_forward_turbos_and_steers()
 	{
 		Player_Handle rider = Rider(5);
 		Controller.canPlay = true;
@@ -92,7 +92,7 @@ public class RunTests : Scene
 	}
 
 	[Fact]
-	public void J20_rider_events_score_overtake_heal_and_add_lives()
+	public void rider_events_score_overtake_heal_and_add_lives()
 	{
 		Player_Handle rider = Rider(1);
 		Host.Frame();
@@ -122,7 +122,7 @@ public class RunTests : Scene
 	}
 
 	[Fact]
-	public void J20_crash_stops_the_rider_then_the_restart_table_and_restart_plays_on()
+	public void crash_stops_the_rider_then_the_restart_table_and_restart_plays_on()
 	{
 		Player_Handle rider = Rider(1);
 		Host.Frame();
@@ -150,7 +150,7 @@ public class RunTests : Scene
 	}
 
 	[Fact]
-	public void J20_finish_brings_the_next_table_and_after_level_twelve_the_ending()
+	public void finish_brings_the_next_table_and_after_level_twelve_the_ending()
 	{
 		Player_Handle rider = Rider(1);
 		rider.tag = "Player";
@@ -190,7 +190,7 @@ public class RunTests : Scene
 	}
 
 	[Fact]
-	public void J21_fly_click_or_A_starts_and_jumps_forward_scores_and_finishes()
+	public void fly_click_or_A_starts_and_jumps_forward_scores_and_finishes()
 	{
 		Player_Handle2 flyer = Flyer();
 		Host.Frame();
@@ -227,7 +227,7 @@ public class RunTests : Scene
 	}
 
 	[Fact]
-	public void J21_an_obstacle_crashes_the_flyer_once_then_the_restart_table()
+	public void an_obstacle_crashes_the_flyer_once_then_the_restart_table()
 	{
 		Player_Handle2 flyer = Flyer();
 		GameObject rock = new GameObject("Rock") { tag = "obstacle" };

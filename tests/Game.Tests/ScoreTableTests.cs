@@ -4,7 +4,7 @@ using Xunit;
 public class ScoreTableTests : Scene
 {
 	[Fact]
-	public void J27_score_table_counts_up_adds_the_total_to_the_money_and_saves_a_new_record()
+	public void score_table_counts_up_adds_the_total_to_the_money_and_saves_a_new_record()
 	{
 		Controller.score = 2000; Controller.totalAmount = 50; Controller.record = 900;
 		GameObject table = new GameObject("ScoreTable");
@@ -32,7 +32,7 @@ public class ScoreTableTests : Scene
 	}
 
 	[Fact]
-	public void J27_a_record_is_saved_only_when_beaten_and_the_outline_counts_with_the_total()
+	public void a_record_is_saved_only_when_beaten_and_the_outline_counts_with_the_total()
 	{
 		Controller.score = 500; Controller.totalAmount = 0; Controller.record = 800; Controller.policescape = 300;
 		PlayerPrefs.SetInt("Record", 800);
@@ -58,7 +58,7 @@ public class ScoreTableTests : Scene
 	}
 
 	[Fact]
-	public void J27_one_star_shows_per_star_collected_and_the_badge_for_a_record()
+	public void one_star_shows_per_star_collected_and_the_badge_for_a_record()
 	{
 		ScoreTable_Stars.stars = 2;
 		Controller.total = 400; Controller.record = 900;
@@ -88,7 +88,7 @@ public class ScoreTableTests : Scene
 	}
 
 	[Fact]
-	public void J28_restart_home_and_back_bring_their_loading_screens()
+	public void restart_home_and_back_bring_their_loading_screens()
 	{
 		ButtonRestart restart = Make<ButtonRestart>();
 		restart.gameObject.AddComponent<GUITexture>().pixelInset = new Rect(0, 0, 100, 100);

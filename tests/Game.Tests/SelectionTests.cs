@@ -26,7 +26,7 @@ public class SelectionTests : Scene
 	}
 
 	[Fact]
-	public void J7_holder_shows_the_saved_car_turns_it_and_spins_it_on_a_drag()
+	public void holder_shows_the_saved_car_turns_it_and_spins_it_on_a_drag()
 	{
 		PlayerPrefs.SetInt("Player", 2);
 		Player_Selection_Holder holder = Holder(3);
@@ -50,7 +50,7 @@ public class SelectionTests : Scene
 	}
 
 	[Fact]
-	public void J7_arrows_step_within_the_cars_hide_at_the_ends_and_show_the_new_car()
+	public void arrows_step_within_the_cars_hide_at_the_ends_and_show_the_new_car()
 	{
 		PlayerPrefs.SetInt("Player", 1);
 		Holder(2);
@@ -81,7 +81,7 @@ public class SelectionTests : Scene
 	}
 
 	[Fact]
-	public void J8_buy_button_shows_for_an_unowned_car_and_money_above_the_price_buys_it()
+	public void buy_button_shows_for_an_unowned_car_and_money_above_the_price_buys_it()
 	{
 		AudioClip buy = new AudioClip(), cant = new AudioClip();
 		Selection_Button_BuyNow button = Arrow<Selection_Button_BuyNow>();
@@ -104,7 +104,7 @@ public class SelectionTests : Scene
 	}
 
 	[Fact]
-	public void J8_a_refused_purchase_asks_the_question_or_plays_the_cant_sound()
+	public void a_refused_purchase_asks_the_question_or_plays_the_cant_sound()
 	{
 		AudioClip cant = new AudioClip();
 		Selection_Button_BuyNow button = Arrow<Selection_Button_BuyNow>();
@@ -125,7 +125,7 @@ public class SelectionTests : Scene
 	}
 
 	[Fact]
-	public void J9_next_shows_for_an_owned_car_and_brings_the_loading_screen()
+	public void next_shows_for_an_owned_car_and_brings_the_loading_screen()
 	{
 		Selection_Button_Next_GUI next = Arrow<Selection_Button_Next_GUI>();
 		next.loading = Prefab("Loading");
@@ -143,7 +143,7 @@ public class SelectionTests : Scene
 	}
 
 	[Fact]
-	public void J9_play_back_and_home_leave_the_selection()
+	public void play_back_and_home_leave_the_selection()
 	{
 		Make<Selection_Button_Play>().SendMessage("Button", SendMessageOptions.DontRequireReceiver);
 		Assert.Equal("Location", Host.requestedLevel);
@@ -177,7 +177,7 @@ public class SelectionTests : Scene
 	}
 
 	[Fact]
-	public void J10_colour_steps_one_to_eight_and_wraps_and_height_steps_and_resets()
+	public void colour_steps_one_to_eight_and_wraps_and_height_steps_and_resets()
 	{
 		Selection_Button_Color_01 colour = Make<Selection_Button_Color_01>();
 		Selection_Button_Color_02 other = Make<Selection_Button_Color_02>();
@@ -206,7 +206,7 @@ public class SelectionTests : Scene
 	}
 
 	[Fact]
-	public void J11_spoiler_steps_and_wraps_replacing_the_model_under_the_car()
+	public void spoiler_steps_and_wraps_replacing_the_model_under_the_car()
 	{
 		PlayerPrefs.SetInt("spoiler", 9);
 		Player_Spoiler car = Make<Player_Spoiler>("Car");
@@ -228,7 +228,7 @@ public class SelectionTests : Scene
 	}
 
 	[Fact]
-	public void J12_wheels_step_replacing_each_model_and_size_grows_then_resets()
+	public void wheels_step_replacing_each_model_and_size_grows_then_resets()
 	{
 		PlayerPrefs.SetInt("wheel", 2);
 		GameObject wheelModel = Prefab("Wheel", typeof(Wheels_obj));
