@@ -13,7 +13,7 @@ public class Coins_Trigger : MonoBehaviour {
 	public void Start () 
 	{
 		player = GameObject.Find("Player").transform;
-		score_sound = GameObject.Find("Score").gameObject;
+		score_sound = GameObject.Find("Score");
 	}
 
 	public void OnTriggerEnter (Collider other) 

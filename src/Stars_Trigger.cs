@@ -28,7 +28,7 @@ public class Stars_Trigger : MonoBehaviour {
 		}
 		
 		player = GameObject.Find("Player").transform;
-		score_sound = GameObject.Find("Score").gameObject;
+		score_sound = GameObject.Find("Score");
 	}
 	public void OnTriggerEnter (Collider other) 
 	{
